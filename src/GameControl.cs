@@ -16,7 +16,7 @@ public class GameControl : MonoBehaviour
     /// Match flags latch: once set they are never cleared, so pulling a letter away again after it
     /// touched its partner does not undo the match.
     /// </summary>
-    bool Aa = false,  Bb = false,  Cc = false,  Dd = false,  Ee = false,  Ff = false,  Gg = false,  Hh = false,  Ii = false,  Jj = false,  Kk = false,  Ll = false,  Mm = false,  Nn = false,  Oo = false,  Pp = false,  Qq = false,  Rr = false,  Ss = false,  Tt = false,  Uu = false,  Vv = false, Ww = false, Xx = false, Yy = false;
+    public bool Aa = false,  Bb = false,  Cc = false,  Dd = false,  Ee = false,  Ff = false,  Gg = false,  Hh = false,  Ii = false,  Jj = false,  Kk = false,  Ll = false,  Mm = false,  Nn = false,  Oo = false,  Pp = false,  Qq = false,  Rr = false,  Ss = false,  Tt = false,  Uu = false,  Vv = false, Ww = false, Xx = false, Yy = false;
     
     /// <summary>
     /// Each is 0 until its pair matches, then 1, and is subtracted from score to give the on-screen

@@ -7,7 +7,7 @@ public class Player : MonoBehaviour
     private float horInput;
     private float vertInput;
     public bool haskey = false;
-    public gamelaC refTogameC;
+    public GameControl refTogameC;
     /// <summary>
     /// Axis input lies in -1 to 1, so with speed 10 each axis gives up to 10 units per second, and
     /// a diagonal about 14.1.
