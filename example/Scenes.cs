@@ -39,14 +39,19 @@ public static class Scenes
     public static GameObject Piece(MonoBehaviour level, string name) =>
         (GameObject)level.GetType().GetField(name).GetValue(level);
 
-    /// <summary>Drags a first letter by the mouse until it overlaps its partner, then drops it.</summary>
+    /// <summary>Drags a letter by its mouse object to x, y and drops it there.</summary>
+    public static void Drag(GameObject letter, float x, float y)
+    {
+        letter.GetComponent<AlphabetClass>().refToMouse.transform.position = new Vector3(x, y, 0);
+        letter.SendMessage("OnMouseDrag");
+        letter.SendMessage("OnMouseUp");
+    }
+
+    /// <summary>Drags a first letter until it overlaps its partner, then drops it.</summary>
     public static void Place(MonoBehaviour level, char letter)
     {
-        var first = Piece(level, letter + "1");
         var target = Piece(level, letter + "2").transform.position;
-        first.GetComponent<AlphabetClass>().refToMouse.transform.position = new Vector3(target.x + 0.5f, target.y + 0.5f, 0);
-        first.SendMessage("OnMouseDrag");
-        first.SendMessage("OnMouseUp");
+        Drag(Piece(level, letter + "1"), target.x + 0.5f, target.y + 0.5f);
     }
 
     public static void Frames(Component component, int count)

@@ -87,10 +87,11 @@ public class ControlClass : MonoBehaviour
         //Dd
         if (D1.GetComponent<SpriteRenderer>().bounds.Intersects(D2.GetComponent<SpriteRenderer>().bounds))
         {
-            Dd = true;
-            // This adds one for every frame the D pair overlaps, not once per placement. Holding
-            // the pair together for 60 frames adds 60.
-            refToScoreManager.collecP += 1;
+            if (Dd == false)
+            {
+                Dd = true;
+                refToScoreManager.collecP += 1;
+            }
         }
    
         //Ee
@@ -322,9 +323,7 @@ public class ControlClass : MonoBehaviour
                 // The counter is reset before the load, so a new countdown starts from zero if
                 // this object survives the load.
                 delay4 = 0;
-                // This loads the literal scene name "NextScean". The nextScean field is not used
-                // here, so changing that field does not change the scene loaded.
-                SceneManager.LoadScene("NextScean");
+                SceneManager.LoadScene(nextScean);
                 timeDelay = true;
 
             }

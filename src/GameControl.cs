@@ -39,9 +39,9 @@ public class GameControl : MonoBehaviour
     {
         timeToNextScreen = 0f;
         second = 5f;
-        // Start value of the counter. With no pairs matched the text shows 28, and each matched
+        // Start value of the counter. With no pairs matched the text shows 26, and each matched
         // pair lowers it by one.
-        score = 28f;
+        score = 26f;
     }
 
     void Update()
@@ -53,7 +53,7 @@ public class GameControl : MonoBehaviour
             // The text is set before scoreall is recomputed below, so the displayed number trails
             // the latest match by one frame.
             refToScore.text = "Place the Alphabets with its coordinating pair:" + scoreall;
-            // Example: 3 pairs matched gives 28 - 3 = 25.
+            // Example: 3 pairs matched gives 26 - 3 = 23.
             scoreall = score - Aan - Bbn - Ccn - Ddn - Een - Ffn - Ggn - Hhn - Iin - Jjn - Kkn - Lln - Mmn - Nnn - Oon - Ppn - Qqn - Rrn - Ssn - Ttn - Uun - Vvn - Wwn - Xxn - Yyn - Zzn;
 
             // Matching uses the sprites' axis-aligned render bounds, so any touch of the
