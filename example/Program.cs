@@ -40,7 +40,7 @@ player.haskey = true;
 player.SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = flagged });
 Console.WriteLine($"Player touched F1 with the key: Ff {player.refTogameC.Ff}");
 
-// Places the pairs five at a time, two frames after each, then runs frames until a scene loads.
+// Places the pairs five at a time, three frames after each, then runs frames until a scene loads.
 static void Play(MonoBehaviour level, Func<string> show)
 {
     SceneManager.LoadScene("Level");
@@ -52,11 +52,11 @@ static void Play(MonoBehaviour level, Func<string> show)
     {
         foreach (var letter in Scenes.Letters.Substring(i, Math.Min(5, Scenes.Letters.Length - i)))
             Scenes.Place(level, letter);
-        Scenes.Frames(level, 2);
+        Scenes.Frames(level, 3);
         Console.WriteLine($"pairs up to {Scenes.Letters[Math.Min(i + 4, 25)]} placed: {show()}");
     }
     Console.WriteLine($"pairs snapped: A1 at {Scenes.Piece(level, "A1").transform.position}, A2 at {Scenes.Piece(level, "A2").transform.position}");
-    int frames = 2;
+    int frames = 3;
     for (; SceneManager.GetActiveScene().name == "Level"; frames++) Scenes.Frames(level, 1);
     Console.WriteLine($"{frames} frames after the last pair was placed: scene {SceneManager.GetActiveScene().name} loaded");
 }
