@@ -26,9 +26,7 @@ var control = Scenes.Level<ControlClass>();
 control.refToScoreManager = Scenes.Make<ScoreManager>("ScoreManager");
 Play(control, () => $"collecP {control.refToScoreManager.collecP}");
 
-var player = Scenes.Make<Player>("Player");
-player.gameObject.AddComponent<Rigidbody2D>();
-player.refTogameC = Scenes.Make<GameControl>("Level");
+var player = Scenes.Player();
 Input.SetAxis("Horizontal", 1);
 Input.SetAxis("Vertical", -0.5f);
 player.SendMessage("FixedUpdate");

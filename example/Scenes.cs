@@ -36,6 +36,15 @@ public static class Scenes
         return level;
     }
 
+    /// <summary>A Player with its Rigidbody2D and a GameControl to mark.</summary>
+    public static Player Player()
+    {
+        var player = Make<Player>("Player");
+        player.gameObject.AddComponent<Rigidbody2D>();
+        player.refTogameC = Make<GameControl>("Level");
+        return player;
+    }
+
     public static GameObject Piece(MonoBehaviour level, string name) =>
         (GameObject)level.GetType().GetField(name).GetValue(level);
 

@@ -47,18 +47,10 @@ public class AlphabetTests
 
 public class PlayerTests
 {
-    static Player MakePlayer()
-    {
-        var player = Scenes.Make<Player>("Player");
-        player.gameObject.AddComponent<Rigidbody2D>();
-        player.refTogameC = Scenes.Make<GameControl>("Level");
-        return player;
-    }
-
     [Fact]
     public void FixedUpdateSetsVelocityFromAxesTimesSpeed()
     {
-        var player = MakePlayer();
+        var player = Scenes.Player();
         player.speed = 4;
         Input.SetAxis("Horizontal", 0.5f);
         Input.SetAxis("Vertical", -1);
@@ -69,7 +61,7 @@ public class PlayerTests
     [Fact]
     public void TouchingTaggedLettersSetsFlagsOnlyWithKey()
     {
-        var player = MakePlayer();
+        var player = Scenes.Player();
         void TouchAll()
         {
             foreach (var tag in new[] { "F1", "J1", "U1" })
