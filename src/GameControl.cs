@@ -258,7 +258,7 @@ public class GameControl : MonoBehaviour
             if (delay4 >= 480)
             {
                 delay4 = 0;
-                SceneManager.LoadScene("Scene3");
+                SceneManager.LoadScene(nextScean);
                 timeDelay = true;
             }
         }

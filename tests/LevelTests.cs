@@ -40,6 +40,11 @@ public class LevelTests
         Scenes.Frames(level, 1);
         AssertSnapped(level);
         AssertLoadsAfter480Frames(level, "Scene3");
+
+        // The level object survives the load here, so 480 frames later it loads nextScean again.
+        level.nextScean = "Scene4";
+        Scenes.Frames(level, 480);
+        Assert.Equal("Scene4", SceneManager.GetActiveScene().name);
     }
 
     [Fact]
