@@ -50,12 +50,6 @@ public class GameControl : MonoBehaviour
         // is skipped every frame.
         if (Aa == false || Bb == false || Cc == false || Dd == false || Ee == false || Ff == false || Gg == false || Hh == false || Ii == false || Jj == false || Kk == false || Ll == false || Mm == false || Nn == false || Oo == false || Pp == false || Qq == false || Rr == false || Ss == false || Tt == false || Uu == false || Vv == false || Ww == false || Xx == false || Yy == false || Zz == false || Zz == false)
         {
-            // The text is set before scoreall is recomputed below, so the displayed number trails
-            // the latest match by one frame.
-            refToScore.text = "Place the Alphabets with its coordinating pair:" + scoreall;
-            // Example: 3 pairs matched gives 26 - 3 = 23.
-            scoreall = score - Aan - Bbn - Ccn - Ddn - Een - Ffn - Ggn - Hhn - Iin - Jjn - Kkn - Lln - Mmn - Nnn - Oon - Ppn - Qqn - Rrn - Ssn - Ttn - Uun - Vvn - Wwn - Xxn - Yyn - Zzn;
-
             // Matching uses the sprites' axis-aligned render bounds, so any touch of the
             // rectangles counts, even over transparent pixels.
             if (A1.GetComponent<SpriteRenderer>().bounds.Intersects(A2.GetComponent<SpriteRenderer>().bounds))
@@ -212,6 +206,11 @@ public class GameControl : MonoBehaviour
                 Zz = true;
                 Zzn = 1f;
             }
+
+            // The count and text follow the checks above, so the last match shows on screen.
+            // Example: 3 pairs matched gives 26 - 3 = 23.
+            scoreall = score - Aan - Bbn - Ccn - Ddn - Een - Ffn - Ggn - Hhn - Iin - Jjn - Kkn - Lln - Mmn - Nnn - Oon - Ppn - Qqn - Rrn - Ssn - Ttn - Uun - Vvn - Wwn - Xxn - Yyn - Zzn;
+            refToScore.text = "Place the Alphabets with its coordinating pair:" + scoreall;
         }  
         // Runs on every frame once all flags are set, so the snap and the reset of score repeat
         // each frame until the scene changes.
