@@ -48,7 +48,7 @@ public class GameControl : MonoBehaviour
     {
         // Overlap checks run only while at least one pair is still unmatched; after that the block
         // is skipped every frame.
-        if (Aa == false || Bb == false || Cc == false || Dd == false || Ee == false || Ff == false || Gg == false || Hh == false || Ii == false || Jj == false || Kk == false || Ll == false || Mm == false || Nn == false || Oo == false || Pp == false || Qq == false || Rr == false || Ss == false || Tt == false || Uu == false || Vv == false || Ww == false || Xx == false || Yy == false || Zz == false || Zz == false)
+        if (Aa == false || Bb == false || Cc == false || Dd == false || Ee == false || Ff == false || Gg == false || Hh == false || Ii == false || Jj == false || Kk == false || Ll == false || Mm == false || Nn == false || Oo == false || Pp == false || Qq == false || Rr == false || Ss == false || Tt == false || Uu == false || Vv == false || Ww == false || Xx == false || Yy == false || Zz == false)
         {
             // Matching uses the sprites' axis-aligned render bounds, so any touch of the
             // rectangles counts, even over transparent pixels.
@@ -262,10 +262,6 @@ public class GameControl : MonoBehaviour
             }
         }
     }
-    /// <summary>
-    /// C# allows fields to be declared after the methods that use them, so these work the same as
-    /// those above.
-    /// </summary>
     bool Zz = false;
     float Zzn = 0;
 
