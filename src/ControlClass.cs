@@ -32,7 +32,7 @@ public class ControlClass : MonoBehaviour
 
     bool timeDelay = false;
     /// <summary>
-    /// Starts at 26, one for each pair. The code shown here never changes it.
+    /// Starts at 26, one for each pair. Nothing in this class changes it.
     /// </summary>
     public int score = 26;
 
@@ -280,7 +280,7 @@ public class ControlClass : MonoBehaviour
 
         // All 26 flags must be true in the same frame. Because the flags stay set, the snap below
         // runs again on every later frame and keeps holding each target at its piece's x and y.
-        if (Aa == true && Bb == true && Cc == true && Dd == true && Ee == true && Ff == true & Gg == true && Hh == true && Ii == true && Jj == true && Kk == true && Ll == true && Mm == true && Nn == true && Oo == true && Pp == true && Qq == true && Rr == true && Ss == true && Tt == true && Uu == true && Vv == true && Ww == true && Xx == true && Yy == true && Zz == true)
+        if (Aa == true && Bb == true && Cc == true && Dd == true && Ee == true && Ff == true && Gg == true && Hh == true && Ii == true && Jj == true && Kk == true && Ll == true && Mm == true && Nn == true && Oo == true && Pp == true && Qq == true && Rr == true && Ss == true && Tt == true && Uu == true && Vv == true && Ww == true && Xx == true && Yy == true && Zz == true)
         {
             // Each target is moved to its piece's x and y with z fixed at -1, which draws it in
             // front of sprites at z 0 under Unity's default 2D camera.
